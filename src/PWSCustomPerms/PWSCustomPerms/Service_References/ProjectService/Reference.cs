@@ -10,6 +10,25 @@ namespace SvcProject {
     [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
     public partial class ProjectDataSet : global::System.Data.DataSet {
+        
+        private ProjectDataTable tableProject;
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        public ProjectDataSet() {
+            this.DataSetName = "ProjectDataSet";
+            this.tableProject = new ProjectDataTable();
+            base.Tables.Add(this.tableProject);
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        public ProjectDataTable Project {
+            get {
+                return this.tableProject;
+            }
+        }
+        
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
@@ -189,6 +208,15 @@ namespace SvcProject {
             private global::System.Data.DataColumn columnPROJ_NEW_TASKS_ARE_MANUAL;
             
             private global::System.Data.DataColumn columnPROJ_WINPROJ_VERSION_NUMBER;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+            public ProjectDataTable() {
+                this.TableName = "Project";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
@@ -396,6 +424,119 @@ namespace SvcProject {
                 this.columnPLANNER_FORCE_ALIAS_LT_VALUE_UID = base.Columns["PLANNER_FORCE_ALIAS_LT_VALUE_UID"];
                 this.columnPROJ_NEW_TASKS_ARE_MANUAL = base.Columns["PROJ_NEW_TASKS_ARE_MANUAL"];
                 this.columnPROJ_WINPROJ_VERSION_NUMBER = base.Columns["PROJ_WINPROJ_VERSION_NUMBER"];
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+            private void InitClass() {
+                base.Columns.Add("PROJ_UID", typeof(global::System.Guid));
+                base.Columns.Add("PROJ_NAME", typeof(string));
+                base.Columns.Add("PROJ_TYPE", typeof(int));
+                base.Columns.Add("PROJ_PROP_AUTHOR", typeof(string));
+                base.Columns.Add("CAL_UID", typeof(global::System.Guid));
+                base.Columns.Add("CAL_NAME", typeof(string));
+                base.Columns.Add("PROJ_PROP_CATEGORY", typeof(string));
+                base.Columns.Add("PROJ_PROP_COMPANY", typeof(string));
+                base.Columns.Add("PROJ_PROP_KEYWORDS", typeof(string));
+                base.Columns.Add("PROJ_PROP_MANAGER", typeof(string));
+                base.Columns.Add("PROJ_PROP_SUBJECT", typeof(string));
+                base.Columns.Add("PROJ_PROP_TITLE", typeof(string));
+                base.Columns.Add("PROJ_OPT_CALC_ACT_COSTS", typeof(bool));
+                base.Columns.Add("PROJ_OPT_CRITICAL_SLACK_LIMIT", typeof(int));
+                base.Columns.Add("PROJ_OPT_CURRENCY_DIGITS", typeof(int));
+                base.Columns.Add("PROJ_OPT_CURRENCY_POSITION", typeof(int));
+                base.Columns.Add("PROJ_OPT_CURRENCY_SYMBOL", typeof(string));
+                base.Columns.Add("PROJ_OPT_CURRENCY_CODE", typeof(string));
+                base.Columns.Add("PROJ_OPT_NEW_TASKS_ARE_EFFORT_DRIVEN", typeof(bool));
+                base.Columns.Add("PROJ_INFO_CURRENT_DATE", typeof(global::System.DateTime));
+                base.Columns.Add("PROJ_OPT_DEF_FINISH_TIME", typeof(global::System.DateTime));
+                base.Columns.Add("PROJ_OPT_DEF_FIX_COST_ACCRUAL", typeof(int));
+                base.Columns.Add("PROJ_OPT_DEF_OVT_RATE", typeof(double));
+                base.Columns.Add("PROJ_OPT_DEF_STD_RATE", typeof(double));
+                base.Columns.Add("PROJ_OPT_DEF_START_TIME", typeof(global::System.DateTime));
+                base.Columns.Add("PROJ_OPT_DEF_TASK_TYPE", typeof(int));
+                base.Columns.Add("WPROJ_TRACKING_METHOD", typeof(int));
+                base.Columns.Add("PROJ_OPT_DUR_ENTRY_FMT", typeof(int));
+                base.Columns.Add("PROJ_INFO_FINISH_DATE", typeof(global::System.DateTime));
+                base.Columns.Add("PROJ_OPT_HONOR_CONSTRAINTS", typeof(bool));
+                base.Columns.Add("PROJ_OPT_MULT_CRITICAL_PATHS", typeof(bool));
+                base.Columns.Add("PROJ_INFO_SCHED_FROM", typeof(bool));
+                base.Columns.Add("PROJ_OPT_SPLIT_IN_PROGRESS", typeof(bool));
+                base.Columns.Add("PROJ_OPT_SPREAD_ACT_COSTS", typeof(bool));
+                base.Columns.Add("PROJ_OPT_SPREAD_PCT_COMP", typeof(bool));
+                base.Columns.Add("PROJ_INFO_START_DATE", typeof(global::System.DateTime));
+                base.Columns.Add("PROJ_INFO_STATUS_DATE", typeof(global::System.DateTime));
+                base.Columns.Add("PROJ_OPT_TASK_UPDATES_RES", typeof(bool));
+                base.Columns.Add("PROJ_OPT_WORK_ENTRY_FMT", typeof(int));
+                base.Columns.Add("PROJ_OPT_NEW_TASK_EST", typeof(bool));
+                base.Columns.Add("PROJ_PROTECTED_ACTUALS_SYNCH", typeof(bool));
+                base.Columns.Add("ProjectOptionDefaultOvertimeRateFormat", typeof(short));
+                base.Columns.Add("ProjectOptionDefaultStandardRateFormat", typeof(short));
+                base.Columns.Add("PROJ_OPT_FY_START_MONTH", typeof(short));
+                base.Columns.Add("PROJ_OPT_FY_USE_START_YR", typeof(bool));
+                base.Columns.Add("PROJ_OPT_MINUTES_PER_DAY", typeof(int));
+                base.Columns.Add("PROJ_OPT_MINUTES_PER_WEEK", typeof(int));
+                base.Columns.Add("PROJ_OPT_DAYS_PER_MONTH", typeof(short));
+                base.Columns.Add("PROJ_OPT_MOVE_ACTUAL_IF_LATER", typeof(bool));
+                base.Columns.Add("PROJ_OPT_MOVE_ACTUAL_TO_STATUS", typeof(bool));
+                base.Columns.Add("PROJ_OPT_MOVE_REMAINING_IF_EARLIER", typeof(bool));
+                base.Columns.Add("PROJ_OPT_MOVE_REMAINING_TO_STATUS", typeof(bool));
+                base.Columns.Add("PROJ_OPT_SHOW_EST_DUR", typeof(bool));
+                base.Columns.Add("PROJ_OPT_WEEK_START_DAY", typeof(short));
+                base.Columns.Add("WPROJ_ISSUE_LIST_NAME", typeof(global::System.Guid));
+                base.Columns.Add("WPROJ_RISK_LIST_NAME", typeof(global::System.Guid));
+                base.Columns.Add("WPROJ_STS_SUBWEB_NAME", typeof(string));
+                base.Columns.Add("WSTS_SERVER_UID", typeof(global::System.Guid));
+                base.Columns.Add("ProjectOwnerID", typeof(global::System.Guid));
+                base.Columns.Add("PROJ_CHECKOUTBY", typeof(global::System.Guid));
+                base.Columns.Add("PROJ_CHECKOUTDATE", typeof(global::System.DateTime));
+                base.Columns.Add("PROJ_SESSION_UID", typeof(global::System.Guid));
+                base.Columns.Add("PROJ_SESSION_DESCRIPTION", typeof(string));
+                base.Columns.Add("PROJ_STALE_FLAGS", typeof(int));
+                base.Columns.Add("WPROJ_DESCRIPTION", typeof(string));
+                base.Columns.Add("WPROJ_LAST_PUB", typeof(global::System.DateTime));
+                base.Columns.Add("PROJ_LAST_SAVED", typeof(global::System.DateTime));
+                base.Columns.Add("CREATED_DATE", typeof(global::System.DateTime));
+                base.Columns.Add("ENTERPRISE_PROJECT_TYPE_UID", typeof(global::System.Guid));
+                base.Columns.Add("ENTERPRISE_PROJECT_TYPE_NAME", typeof(string));
+                base.Columns.Add("WORKFLOW_INSTANCE_UID", typeof(global::System.Guid));
+                base.Columns.Add("PHASE_UID", typeof(global::System.Guid));
+                base.Columns.Add("PHASE_NAME", typeof(string));
+                base.Columns.Add("STAGE_UID", typeof(global::System.Guid));
+                base.Columns.Add("STAGE_NAME", typeof(string));
+                base.Columns.Add("SKIP_TO_STAGE_UID", typeof(global::System.Guid));
+                base.Columns.Add("OPTIMIZER_SOLUTION_UID", typeof(global::System.Guid));
+                base.Columns.Add("PLANNER_SOLUTION_UID", typeof(global::System.Guid));
+                base.Columns.Add("OPTIMIZER_DECISION", typeof(int));
+                base.Columns.Add("PLANNER_DECISION", typeof(int));
+                base.Columns.Add("PLANNER_START_DATE", typeof(global::System.DateTime));
+                base.Columns.Add("PLANNER_END_DATE", typeof(global::System.DateTime));
+                base.Columns.Add("OPTIMIZER_FORCE_ALIAS_LT_VALUE_UID", typeof(global::System.Guid));
+                base.Columns.Add("PLANNER_FORCE_ALIAS_LT_VALUE_UID", typeof(global::System.Guid));
+                base.Columns.Add("PROJ_NEW_TASKS_ARE_MANUAL", typeof(bool));
+                base.Columns.Add("PROJ_WINPROJ_VERSION_NUMBER", typeof(decimal));
+                this.InitVars();
+                this.PrimaryKey = new global::System.Data.DataColumn[] {
+                            this.columnPROJ_UID};
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new ProjectRow(builder);
+            }
+        }
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        public partial class ProjectRow : global::System.Data.DataRow {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+            internal ProjectRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
             }
         }
     }
